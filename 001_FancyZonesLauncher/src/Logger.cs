@@ -1,4 +1,5 @@
 using System.Text;
+using Zalmenia.FZ.Interop;
 
 namespace FancyZonesLauncher
 {

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Text;
 using System;
 using System.Collections.Generic;
+using Zalmenia.FZ.Interop;
 
 namespace Zalmenia.Display.Lib
 {

@@ -16,7 +16,16 @@ namespace Zalmenia.Display.Lib
             /// Each read copies a new value out of unmanaged memory, so edits to the returned
             /// struct are not written back.
             /// </summary>
-            public T Struct { get => Marshal.PtrToStructure<T>(IntPtr); }
+            public T Struct
+            {
+                get => Marshal.PtrToStructure<T>(IntPtr);
+                set
+                {
+                    // The block is allocated on the first write when no constructor has made it.
+                    if (IntPtr == IntPtr.Zero) IntPtr = Marshal.AllocHGlobal(Marshal.SizeOf<T>());
+                    Marshal.StructureToPtr(value!, IntPtr, false);
+                }
+            }
 
             public StructPtr()
             {
@@ -30,12 +39,19 @@ namespace Zalmenia.Display.Lib
             public static implicit operator IntPtr(StructPtr<T> structPtr) => structPtr.IntPtr;
 
             public static implicit operator T(StructPtr<T> structPtr) => structPtr.Struct;
+
+            public void Dispose()
+            {
+                if (IntPtr == IntPtr.Zero) return;
+                Marshal.FreeHGlobal(IntPtr);
+                IntPtr = IntPtr.Zero;
+            }
         }
 
         public partial class ArrayStructPtr<T> : IDisposable
         {
             public IntPtr IntPtr { get; private set; }
-            private readonly uint size;
+            private uint size;
 
             public ArrayStructPtr(uint size)
             {
@@ -45,11 +61,43 @@ namespace Zalmenia.Display.Lib
                 IntPtr = Marshal.AllocHGlobal(Marshal.SizeOf<T>() * (int)size);
             }
 
+            /// <summary>
+            /// Reading copies the size elements out of unmanaged memory; writing frees the block
+            /// and allocates one that holds the given array.
+            /// </summary>
+            public T[] ArrayStruct
+            {
+                get
+                {
+                    int elementSize = Marshal.SizeOf<T>();
+                    T[] result = new T[size];
+                    for (int i = 0; i < size; i++)
+                        result[i] = Marshal.PtrToStructure<T>(IntPtr + i * elementSize);
+                    return result;
+                }
+                set
+                {
+                    Dispose();
+                    size = (uint)value.Length;
+                    int elementSize = Marshal.SizeOf<T>();
+                    IntPtr = Marshal.AllocHGlobal(elementSize * value.Length);
+                    for (int i = 0; i < value.Length; i++)
+                        Marshal.StructureToPtr(value[i]!, IntPtr + i * elementSize, false);
+                }
+            }
+
             public ArrayStructPtr(T[] arrayStruct) => ArrayStruct = arrayStruct;
 
             public static implicit operator IntPtr(ArrayStructPtr<T> arrayStructPtr) => arrayStructPtr.IntPtr;
 
             public static implicit operator T[](ArrayStructPtr<T> arrayStructPtr) => arrayStructPtr.ArrayStruct;
+
+            public void Dispose()
+            {
+                if (IntPtr == IntPtr.Zero) return;
+                Marshal.FreeHGlobal(IntPtr);
+                IntPtr = IntPtr.Zero;
+            }
         }
 
         /// <summary>

@@ -1,5 +1,6 @@
 using System.Text;
 using System.Text.Json;
+using Zalmenia.FZ.Lib.SettingsAPI;
 
 namespace Zalmenia.FZ.Interop;
 
@@ -42,11 +43,10 @@ public class FancyZonesSettingsController
   }
 
   /// <summary>
-  /// Resolved once per process from the current user's local application data folder.
+  /// The module's settings.json under the current user's local application data folder; its
+  /// folder is created when it is missing.
   /// </summary>
-  private static readonly string SettingsFile = Path.Join(
-    Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData),
-    @"Microsoft\PowerToys\FancyZones\settings.json");
+  private static string SettingsFile => SettingsHelpers.GetModuleSaveFileLocation(FancyZonesSettings.ModuleName);
 
   public static void SetFancyZonesSettings(FancyZonesSettings fzs)
   {

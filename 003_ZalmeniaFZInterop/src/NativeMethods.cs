@@ -56,4 +56,11 @@ internal static class NativeMethods
   [DllImport("User32.dll", EntryPoint = "IsIconic")]
   [return: MarshalAs(UnmanagedType.Bool)]
   public static extern bool IsIconic(nint handle);
+
+  /// <summary>
+  /// The FancyZones module library's create function: it returns the module interface object,
+  /// whose first field points at its function table.
+  /// </summary>
+  [DllImport("PowerToys.FancyZonesModuleInterface.dll", EntryPoint = "powertoy_create")]
+  public static extern nint PowertoyCreate();
 }

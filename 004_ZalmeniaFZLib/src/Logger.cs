@@ -1,4 +1,5 @@
 using System.Diagnostics;
+using Zalmenia.FZ.Interop;
 using System.Text;
 
 namespace Zalmenia.FZ.Lib;
