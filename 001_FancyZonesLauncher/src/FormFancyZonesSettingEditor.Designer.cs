@@ -715,7 +715,7 @@ namespace FancyZonesLauncher
             // CB_FancyzonesNumberColor
             // 
             this.CB_FancyzonesNumberColor.FormattingEnabled = true;
-            this.CB_FancyzonesNumberColor.Location = new System.Drawing.Point(824, 29);
+            this.CB_FancyzonesNumberColor.Location = new System.Drawing.Point(824, 77);
             this.CB_FancyzonesNumberColor.Name = "CB_FancyzonesNumberColor";
             this.CB_FancyzonesNumberColor.Size = new System.Drawing.Size(400, 25);
             this.CB_FancyzonesNumberColor.TabIndex = 1;
@@ -724,7 +724,7 @@ namespace FancyZonesLauncher
             // CB_FancyzonesBorderColor
             // 
             this.CB_FancyzonesBorderColor.FormattingEnabled = true;
-            this.CB_FancyzonesBorderColor.Location = new System.Drawing.Point(824, 77);
+            this.CB_FancyzonesBorderColor.Location = new System.Drawing.Point(824, 29);
             this.CB_FancyzonesBorderColor.Name = "CB_FancyzonesBorderColor";
             this.CB_FancyzonesBorderColor.Size = new System.Drawing.Size(400, 25);
             this.CB_FancyzonesBorderColor.TabIndex = 1;
