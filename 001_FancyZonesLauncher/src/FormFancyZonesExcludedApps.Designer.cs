@@ -52,7 +52,7 @@ namespace FancyZonesLauncher
             this.B_OK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.B_OK.Location = new System.Drawing.Point(222, 264);
             this.B_OK.Name = "B_OK";
-            this.B_OK.Size = new System.Drawing.Size(90, 27);
+            this.B_OK.Size = new System.Drawing.Size(90, 23);
             this.B_OK.TabIndex = 1;
             this.B_OK.Text = "OK";
             this.B_OK.UseVisualStyleBackColor = true;
@@ -62,7 +62,7 @@ namespace FancyZonesLauncher
             this.B_Cancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.B_Cancel.Location = new System.Drawing.Point(318, 264);
             this.B_Cancel.Name = "B_Cancel";
-            this.B_Cancel.Size = new System.Drawing.Size(90, 27);
+            this.B_Cancel.Size = new System.Drawing.Size(90, 23);
             this.B_Cancel.TabIndex = 2;
             this.B_Cancel.Text = "Cancel";
             this.B_Cancel.UseVisualStyleBackColor = true;
@@ -70,9 +70,9 @@ namespace FancyZonesLauncher
             // FormFancyZonesExcludedApps
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 17F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.CancelButton = this.B_Cancel;
-            this.ClientSize = new System.Drawing.Size(420, 303);
+            this.ClientSize = new System.Drawing.Size(420, 299);
             this.Controls.Add(this.B_Cancel);
             this.Controls.Add(this.B_OK);
             this.Controls.Add(this.TB_FancyZonesExcludedApps);

@@ -236,7 +236,7 @@ namespace FancyZonesLauncher
             // FormFancyZonesLauncher
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 17F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(1184, 561);
             this.Controls.Add(this.B_OpenSettingEditor);
             this.Controls.Add(this.B_SetSetting);

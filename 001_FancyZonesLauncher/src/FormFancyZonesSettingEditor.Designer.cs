@@ -922,7 +922,7 @@ namespace FancyZonesLauncher
             // FormFancyZonesSettingEditor
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 17F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(1236, 767);
             this.Controls.Add(this.TB_FancyzonesExcludedApps);
             this.Controls.Add(this.B_Default);

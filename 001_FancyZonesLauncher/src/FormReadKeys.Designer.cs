@@ -52,7 +52,7 @@ namespace FancyZonesLauncher
             this.B_OK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.B_OK.Location = new System.Drawing.Point(122, 64);
             this.B_OK.Name = "B_OK";
-            this.B_OK.Size = new System.Drawing.Size(90, 27);
+            this.B_OK.Size = new System.Drawing.Size(90, 23);
             this.B_OK.TabIndex = 1;
             this.B_OK.Text = "OK";
             this.B_OK.UseVisualStyleBackColor = true;
@@ -62,7 +62,7 @@ namespace FancyZonesLauncher
             this.B_Cancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.B_Cancel.Location = new System.Drawing.Point(218, 64);
             this.B_Cancel.Name = "B_Cancel";
-            this.B_Cancel.Size = new System.Drawing.Size(90, 27);
+            this.B_Cancel.Size = new System.Drawing.Size(90, 23);
             this.B_Cancel.TabIndex = 2;
             this.B_Cancel.Text = "Cancel";
             this.B_Cancel.UseVisualStyleBackColor = true;
@@ -70,8 +70,8 @@ namespace FancyZonesLauncher
             // FormReadKeys
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 17F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(320, 103);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.ClientSize = new System.Drawing.Size(320, 99);
             this.Controls.Add(this.B_Cancel);
             this.Controls.Add(this.B_OK);
             this.Controls.Add(this.L_Keys);

@@ -77,6 +77,15 @@ public class SettingEditorTests : IDisposable
     }
 
     [Fact]
+    public void Buttons_KeepTheirDesignedHeight_SoMonoDrawsTheirCaptions()
+    {
+        foreach (var button in window.Controls.OfType<Button>().Concat(editor.Controls.OfType<Button>()))
+        {
+            Assert.Equal(23, button.Height);
+        }
+    }
+
+    [Fact]
     public void Default_FillsTheDefaultsWithoutSaving()
     {
         Ui.Click(editor, "B_Default");
