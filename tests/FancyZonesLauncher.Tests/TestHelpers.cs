@@ -122,7 +122,7 @@ public static class Ui
     }
 
     /// <summary>
-    /// Ends the editor stand-in that the controller started and keeps.
+    /// Ends the editor and FancyZones stand-ins that the controller started and keeps.
     /// </summary>
     public static void EndStartedProcesses()
     {
