@@ -55,6 +55,7 @@ namespace FancyZonesLauncher
             {
                 if (FancyZonesController.KillFancyZones())
                 {
+                    FancyZonesStarted = false;
                     Logger.Log(Properties.Resources.FancyZones + " " + Properties.Resources.Exited);
                 }
                 else
@@ -66,6 +67,7 @@ namespace FancyZonesLauncher
             {
                 if (FancyZonesController.StartFancyZones())
                 {
+                    FancyZonesStarted = true;
                     Logger.Log(Properties.Resources.FancyZones + " " + Properties.Resources.Opened);
                 }
                 else
@@ -73,9 +75,8 @@ namespace FancyZonesLauncher
                     Logger.Log(Properties.Resources.CanNotOpen + " " + Properties.Resources.FancyZones);
                 }
             }
-            // The flag flips on every click whether or not the start or kill call returned true,
-            // and the button caption follows the flag alone.
-            FancyZonesStarted = !FancyZonesStarted;
+            // The flag changes only when the start or kill call returned true, and the button
+            // caption follows the flag alone.
             B_FancyZones.Text = FancyZonesStarted ?
                 Properties.Resources.Close + " " + Properties.Resources.FancyZones :
                 Properties.Resources.Open + " " + Properties.Resources.FancyZones;

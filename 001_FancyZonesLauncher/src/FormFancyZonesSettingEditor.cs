@@ -226,7 +226,7 @@ namespace FancyZonesLauncher
         {
             if (comboBox.DroppedDown)
             {
-                ColorDialog colorDialog = new ColorDialog();
+                using ColorDialog colorDialog = new ColorDialog();
                 if (colorDialog.ShowDialog(this) == DialogResult.OK)
                 {
                     comboBox.Text = $@"#{colorDialog.Color.R:X2}{colorDialog.Color.G:X2}{colorDialog.Color.B:X2}";

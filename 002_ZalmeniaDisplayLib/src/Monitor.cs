@@ -699,15 +699,16 @@ namespace Zalmenia.Display.Lib {
 
         /// <summary>
         /// Picks the largest distinct width by height among modes whose fixed output is
-        /// DMDFO_DEFAULT. MaxBy on an empty sequence of value tuples returns the default (0, 0)
-        /// rather than throwing. The product is uint, so a width times height above uint.MaxValue
-        /// would wrap in unchecked code.
+        /// DMDFO_DEFAULT. With no such mode (or an unknown name) it returns the default (0, 0).
+        /// The product is uint, so a width times height above uint.MaxValue would wrap in unchecked
+        /// code.
         /// </summary>
         public static (uint width, uint height) GetDisplayRecommendResolution(string displayName) {
             return GetDisplayModes(displayName)
                 .Where(d => d.DUMMYUNIONNAME.DUMMYSTRUCTNAME2.dmDisplayFixedOutput == (uint)DevModeDisplayFixedOutput.DMDFO_DEFAULT)
                 .Select(d => (d.dmPelsWidth, d.dmPelsHeight))
                 .Distinct()
+                .DefaultIfEmpty()
                 .MaxBy(d => d.dmPelsWidth * d.dmPelsHeight)
                 ;
         }

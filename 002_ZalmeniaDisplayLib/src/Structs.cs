@@ -140,7 +140,7 @@ namespace Zalmenia.Display.Lib
             }
         }
 
-        [StructLayout(LayoutKind.Sequential, Pack = 1)]
+        [StructLayout(LayoutKind.Sequential)]
         public struct SAFEARRAY
         {
             [MarshalAs(UnmanagedType.U2)]

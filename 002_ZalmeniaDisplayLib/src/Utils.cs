@@ -145,7 +145,7 @@ namespace Zalmenia.Display.Lib
             {
                 // Doubled braces in the interpolated string emit literal braces; the info part is
                 // whatever info's ToString returns.
-                strB.Append($"\"{{\"hMonitor\":{hMonitor},\"info\":{info}}},");
+                strB.Append($"{{\"hMonitor\":{hMonitor},\"info\":{info}}},");
             }
             if (strB.Length > 1) strB.Remove(strB.Length - 1, 1);
             strB.Append(']');
@@ -171,7 +171,7 @@ namespace Zalmenia.Display.Lib
             foreach (char ch in chars)
             {
                 // Four hex digits per UTF-16 unit: 'A' gives "0041".
-                sb.Append($"{ch:X4}");
+                sb.Append($"{(ushort)ch:X4}");
             }
             return sb.ToString();
         }

@@ -234,17 +234,11 @@ namespace Zalmenia.Display.Lib
         {
             if (Instance.m_vdManager != null)
             {
-                // An ID comes back only when both calls return 0 and the window is reported as on
-                // the current desktop. Otherwise the result is null.
-                if (Instance.m_vdManager.IsWindowOnCurrentVirtualDesktop(window, out var result) == 0)
+                // An ID comes back when the call returns 0, whichever desktop the window is on.
+                // Otherwise the result is null.
+                if (Instance.m_vdManager.GetWindowDesktopId(window, out var desktopId) == 0)
                 {
-                    if(result != 0)
-                    {
-                        if (Instance.m_vdManager.GetWindowDesktopId(window, out var desktopId) == 0)
-                        {
-                            return desktopId;
-                        }
-                    }
+                    return desktopId;
                 }
             }
             return null;
@@ -270,10 +264,10 @@ namespace Zalmenia.Display.Lib
             foreach (var window in windows_handle)
             {
                 var desktopId = GetDesktopId(window);
-                if (desktopId != null)
+                if (desktopId != null && IsWindowOnCurrentDesktop(window))
                 {
-                    // The first enumerated window that yields an ID decides the result, so
-                    // enumeration order matters.
+                    // The first enumerated window on the current desktop that yields an ID decides
+                    // the result, so enumeration order matters.
                     return desktopId.Value;   
                 }
             }
@@ -370,7 +364,8 @@ namespace Zalmenia.Display.Lib
 
         public static List<Guid>? GetVirtualDesktopIdsFromRegistry()
         {
-            return GetVirtualDesktopIdsFromRegistry(GetVirtualDesktopsRegKey());
+            using var hKey = GetVirtualDesktopsRegKey();
+            return GetVirtualDesktopIdsFromRegistry(hKey);
         }
 
         /// <summary>

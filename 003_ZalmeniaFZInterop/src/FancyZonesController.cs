@@ -188,13 +188,18 @@ public static class FancyZonesController
   {
     try
     {
-      if (fancyZonesProcess == null || fancyZonesProcess.HasExited)
+      if (fancyZonesProcess == null)
       {
         return false;
       }
 
-      fancyZonesProcess.Kill();
-      fancyZonesProcess.WaitForExit();
+      // One that has already ended counts as ended.
+      if (!fancyZonesProcess.HasExited)
+      {
+        fancyZonesProcess.Kill();
+        fancyZonesProcess.WaitForExit();
+      }
+
       fancyZonesProcess = null;
       return true;
     }

@@ -27,10 +27,17 @@ public class DisplayTests : IDisposable
         Assert.Equal(new[] { 1, 2 }, displays.Select(d => d.deviceId.number));
 
         Assert.Equal(new[] { (@"\\.\DISPLAY1", 1920u, 1080u), (@"\\.\DISPLAY2", 2560u, 1440u) }, Monitor.GetAllDisplayRecommendResolution());
+        Assert.Equal((0u, 0u), Monitor.GetDisplayRecommendResolution(@"\\.\DISPLAY9"));
 
         var work = Monitor.GetAllMonitorsCombinedRect(Monitor.MonitorInfoEXMember.rcWork);
         Assert.Equal((0, 0, 4480, 1400), (work.left, work.top, work.right, work.bottom));
         Assert.Empty(Monitor.GetAllMonitorRects(Monitor.MonitorInfoEXMember.szDevice));
+    }
+
+    [Fact]
+    public void StrHex_GivesFourHexDigitsPerCharacter()
+    {
+        Assert.Equal("0041", ((object)new[] { 'A' }).StrHex());
     }
 
     [Fact]
